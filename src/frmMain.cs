@@ -161,7 +161,7 @@ namespace TreeDirectory
             Myfolder.Text = "我的文档";
             Myfolder.ImageIndex = sysIcons.SmallImageList.Images.IndexOfKey("MyFolder");
             Myfolder.SelectedImageIndex = sysIcons.SmallImageList.Images.IndexOfKey("MyFolder");
-            GetDirectory(DeskTopD, Myfolder);
+            GetDirectory(MyfolderD, Myfolder);
             treeDirectory.Nodes.Add(Myfolder);
 
             TreeNode Computer = new TreeNode();
@@ -324,7 +324,8 @@ namespace TreeDirectory
 
             // A tree node must be selected before the view changes, because its Tag is read here.
             DirectoryClass dinfo = this.treeDirectory.SelectedNode.Tag as DirectoryClass;
-            if (dinfo.IsFixDriver)
+            // Only the computer node (IsFixDriver with no FullName) lists drives.
+            if (dinfo.IsFixDriver && dinfo.FullName == null)
             {
                 FixDriverColumnHeader();
             }
@@ -410,9 +411,9 @@ namespace TreeDirectory
         /// </summary>
         private void GetDirectoryAndFile(DirectoryClass info)
         {
-            // Items.Clear keeps the existing columns, and the four below are appended to them.
-            // Only the Clear in AfterSelect starts the header afresh.
-            lstView.Items.Clear();
+            // Clear removes the columns as well as the items, so the header holds only the four
+            // below.
+            lstView.Clear();
             lstView.Columns.Add("columnsName", "名称", 200);
             lstView.Columns.Add("columnsType", "类型", 200);
             lstView.Columns.Add("columnsMax", "修改日期", 150);
