@@ -648,13 +648,14 @@ namespace TreeDirectory
             }
             else
             {
-                // The check runs on the trimmed text. The colon and the first backslash must both
-                // be past position 0, and the colon must come first. C:\ and D:\x pass, while C:
-                // (no backslash) and \\server\share (backslash at 0) are refused.
+                // The check runs on the trimmed text. Where the separator is '/', the address must
+                // start with it. Elsewhere the colon and the first backslash must both be past
+                // position 0, and the colon must come first. C:\ and D:\x pass, while C: (no
+                // backslash) and \\server\share (backslash at 0) are refused.
                 string fullAddress = this.cboAddress.Text.Trim();
                 int firstIndex = fullAddress.IndexOf("\\");
                 int endIndex = fullAddress.IndexOf(":");
-                if (endIndex <= 0 || firstIndex <= 0 || (endIndex > firstIndex))
+                if (Path.DirectorySeparatorChar == '/' ? !fullAddress.StartsWith("/") : (endIndex <= 0 || firstIndex <= 0 || (endIndex > firstIndex)))
                 {
                     MessageBox.Show("地址格式不正确!", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     cboAddress.Text = oldAddress;
@@ -704,14 +705,15 @@ namespace TreeDirectory
 
         private void tlsbBack_Click(object sender, EventArgs e)
         {
-            // Going up splits the path on backslashes. C:\a\b becomes C:\a, and C:\a becomes C:\.
-            // C:\ splits into C: and an empty part, so it goes to the desktop folder. oldAddress
-            // must contain a backslash, or values[1] does not exist.
-            string[] values = this.oldAddress.Split('\\');
+            // Going up splits the path on the platform's separator. C:\a\b becomes C:\a, and C:\a
+            // becomes C:\. C:\ splits into C: and an empty part, so it goes to the desktop folder.
+            // Likewise /a/b becomes /a, then /, then the desktop folder. oldAddress must contain
+            // the separator, or values[1] does not exist.
+            string[] values = this.oldAddress.Split(Path.DirectorySeparatorChar);
             if (values.Length > 2)
             {
                 //返回上一级目录
-                this.oldAddress = string.Join("\\", values, 0, values.Length - 1);
+                this.oldAddress = string.Join(Path.DirectorySeparatorChar.ToString(), values, 0, values.Length - 1);
             }
             else
             {
@@ -723,7 +725,7 @@ namespace TreeDirectory
                 else
                 {
                     //磁盘
-                    this.oldAddress = values[0] + "\\";
+                    this.oldAddress = values[0] + Path.DirectorySeparatorChar;
                 }
             }
 
