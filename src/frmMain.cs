@@ -145,6 +145,7 @@ namespace TreeDirectory
             DeskTop.Text = "我的电脑";
             DeskTop.ImageIndex = sysIcons.SmallImageList.Images.IndexOfKey("MyDeskTop");
             DeskTop.SelectedImageIndex = sysIcons.SmallImageList.Images.IndexOfKey("MyDeskTop");
+            GetDirectory(DeskTopD, DeskTop);
             treeDirectory.Nodes.Add(DeskTop);
 
 
@@ -322,12 +323,15 @@ namespace TreeDirectory
 
 
 
-            // A tree node must be selected before the view changes, because its Tag is read here.
-            DirectoryClass dinfo = this.treeDirectory.SelectedNode.Tag as DirectoryClass;
-            // Only the computer node (IsFixDriver with no FullName) lists drives.
-            if (dinfo.IsFixDriver && dinfo.FullName == null)
+            // The list's own rows decide, as in the double-click and selection handlers: drive rows
+            // (type 本地磁盘) get the drive columns, any other list the folder and file columns.
+            if (lstView.Items.Count > 0 && lstView.Items[0].SubItems[1].Text == "本地磁盘")
             {
                 FixDriverColumnHeader();
+            }
+            else
+            {
+                FillDirectoryHeader();
             }
         }
 
@@ -905,9 +909,9 @@ namespace TreeDirectory
                 string destinationName = e.Label;
                 if (FileControl.RenameFile(finfo, destinationName))
                 {
-                    // 刷新
-                    TreeNode node = treeDirectory.SelectedNode;
-                    DirectoryClass dinfo = node.Tag as DirectoryClass;
+                    // 刷新列表所在的文件夹
+                    DirectoryClass dinfo = new DirectoryClass();
+                    dinfo.FullName = oldAddress;
                     GetDirectoryAndFile(dinfo);
                 }
             }

@@ -16,7 +16,8 @@ namespace TreeDirectory.Tests
         public void Start_ShowsDesktopDocumentsAndComputerWithFixedDrives()
         {
             Assert.Equal(new[] { "我的电脑", "我的文档", "我的电脑" }, Texts(Tree.Nodes));
-            // 我的文档 holds the documents folder's subfolders, not the desktop's.
+            // Each folder node holds its own folder's subfolders.
+            Assert.Equal(new[] { "sub" }, Texts(DesktopNode.Nodes));
             Assert.Equal(new[] { "docsub" }, Texts(DocumentsNode.Nodes));
             var drives = DriveInfo.GetDrives().Where(d => d.DriveType == DriveType.Fixed).Select(d => d.VolumeLabel + "(" + d.Name + ")");
             Assert.Equal(drives, Texts(ComputerNode.Nodes));
@@ -53,6 +54,11 @@ namespace TreeDirectory.Tests
         [Fact]
         public void Views_FromToolbarAndRightClickMenu_ChangeTheListAndKeepItsRows()
         {
+            // The view changes before any tree node is selected.
+            Assert.Null(Tree.SelectedNode);
+            Menu("列表ToolStripMenuItem1").PerformClick();
+            Assert.Equal(View.List, List.View);
+
             // 我的文档 is marked IsFixDriver but lists folders and files, so its rows must stay.
             Tree.SelectedNode = DocumentsNode;
             string[] rows = Rows();
@@ -78,6 +84,20 @@ namespace TreeDirectory.Tests
             Assert.EndsWith("本地磁盘||", Rows()[0]);
             Menu("详细信息ToolStripMenuItem1").PerformClick();
             Assert.EndsWith("GB", Rows()[0]);
+
+            // A list filled in the tile view gets its dates and sizes back in the details view.
+            Menu("平铺ToolStripMenuItem1").PerformClick();
+            Tree.SelectedNode = DesktopNode;
+            string[] desktopRows = { "sub|文件夹|" + Date(Path.Combine(Desktop, "sub")) + "|", "a.txt|TXT 文件|" + Date(Path.Combine(Desktop, "a.txt")) + "|0MB" };
+            Menu("详细信息ToolStripMenuItem1").PerformClick();
+            Assert.Equal(desktopRows, Rows());
+
+            // Folder and file rows stay so while the computer node is selected in the tree.
+            Tree.SelectedNode = ComputerNode;
+            Address.Text = Desktop;
+            Menu("toolStripButton2").PerformClick();
+            Menu("列表ToolStripMenuItem1").PerformClick();
+            Assert.Equal(desktopRows, Rows());
         }
 
         [Fact]
@@ -199,7 +219,10 @@ namespace TreeDirectory.Tests
         [Fact]
         public void RenameFile_RenamesItOnDiskAndInTheList()
         {
-            Tree.SelectedNode = DesktopNode;
+            // The list shows the address bar's folder, not the tree's computer node.
+            Tree.SelectedNode = ComputerNode;
+            Address.Text = Desktop;
+            Menu("toolStripButton2").PerformClick();
             SelectItem("a.txt");
             Menu("tlsmRenameFile").PerformClick();
             Assert.True(List.LabelEdit);
@@ -208,6 +231,7 @@ namespace TreeDirectory.Tests
             Assert.True(File.Exists(Path.Combine(Desktop, "b.txt")));
             Assert.False(File.Exists(Path.Combine(Desktop, "a.txt")));
             Assert.NotNull(Item("b.txt"));
+            Assert.Equal(Desktop, Address.Text);
             Assert.False(List.LabelEdit);
         }
 
