@@ -220,7 +220,9 @@ namespace TreeDirectory
             // a node again does not duplicate entries.
             pNode.Nodes.Clear();
             DirectoryInfo directory = new DirectoryInfo(info.FullName);
-            DirectoryInfo[] directorys = directory.GetDirectories();
+            // 不能读取的文件夹没有子节点
+            DirectoryInfo[] directorys = new DirectoryInfo[0];
+            FileControl.Run(() => directorys = directory.GetDirectories());
             foreach (DirectoryInfo dirInfo in directorys)
             {
                 string[] fs = File.GetAttributes(dirInfo.FullName).ToString().Split(',');
@@ -256,12 +258,14 @@ namespace TreeDirectory
 
         /// <summary>
         /// Adds one blank child per subfolder, so the tree shows an expand marker. The blanks carry
-        /// no Tag, and GetDirectory clears and replaces them when the node is expanded.
+        /// no Tag, and GetDirectory clears and replaces them when the node is expanded. A folder
+        /// that cannot be read gets none.
         /// </summary>
         private void GetSecondDirectory(DirectoryClass info, TreeNode pNode)
         {
             DirectoryInfo directory = new DirectoryInfo(info.FullName);
-            DirectoryInfo[] directorys = directory.GetDirectories();
+            DirectoryInfo[] directorys = new DirectoryInfo[0];
+            FileControl.Run(() => directorys = directory.GetDirectories());
             foreach (DirectoryInfo dirInfo in directorys)
             {
                 TreeNode tNodeSecond = new TreeNode();
@@ -383,6 +387,8 @@ namespace TreeDirectory
                 if (e.Node.Tag != null)
                 {
                     DirectoryClass info = e.Node.Tag as DirectoryClass;
+                    // 和树的右键菜单一样，顶层节点和磁盘不能重命名和删除
+                    isSelectedDirectory = !info.IsFixDriver && e.Node.Parent != null;
 
                     // Only the computer node has IsFixDriver set with no FullName. Drive nodes and
                     // the documents node carry a path and are listed as folders.
@@ -396,7 +402,6 @@ namespace TreeDirectory
                     else
                     {
                         tlsbBack.Enabled = true;
-                        isSelectedDirectory = true;
                         GetDirectoryAndFile(info);
                     }
                 }
@@ -429,7 +434,12 @@ namespace TreeDirectory
 
             DirectoryInfo directory = new DirectoryInfo(info.FullName);
             //将单击窗体左边的树型列表后，其中所有的文件夹显示在右边的窗体中
-            DirectoryInfo[] directorys = directory.GetDirectories();
+            DirectoryInfo[] directorys = new DirectoryInfo[0];
+            if (!FileControl.Run(() => directorys = directory.GetDirectories()))
+            {
+                MessageBox.Show("对不起，不能访问此文件夹!", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             foreach (DirectoryInfo dirInfo in directorys)
             {
                 string[] fs = File.GetAttributes(dirInfo.FullName).ToString().Split(',');
@@ -558,7 +568,7 @@ namespace TreeDirectory
                         FileClass finfo = lvi.Tag as FileClass;
                         lvi.SubItems[1].Text = finfo.FileExtendsName;
                         lvi.SubItems[2].Text = finfo.CreateTime1;
-                        lvi.SubItems[3].Text = finfo.FileMax + "MB";
+                        lvi.SubItems[3].Text = finfo.FileMax >= 1000 ? Math.Round(finfo.FileMax / 1024, 2) + "GB" : finfo.FileMax + "MB";
                     }
                 }
             }
@@ -669,7 +679,7 @@ namespace TreeDirectory
                 {
                     this.lstView.Items.Clear();
                     DirectoryClass info = new DirectoryClass();
-                    info.FullName = this.cboAddress.Text;
+                    info.FullName = fullAddress;
                     GetDirectoryAndFile(info);
                 }
             }
@@ -747,7 +757,9 @@ namespace TreeDirectory
         /// </summary>
         private void EnableControlMenu()
         {
-            tlsmAddDirectory.Enabled = true;
+            // 新建文件夹要在树中选中有路径的节点
+            DirectoryClass treeDirectoryInfo = treeDirectory.SelectedNode == null ? null : treeDirectory.SelectedNode.Tag as DirectoryClass;
+            tlsmAddDirectory.Enabled = treeDirectoryInfo != null && treeDirectoryInfo.FullName != null;
             tlsmDeleteDirectory.Enabled = isSelectedDirectory;
             tlsmRenameDirectory.Enabled = isSelectedDirectory;
 
@@ -773,14 +785,14 @@ namespace TreeDirectory
         /// </summary>
         private void GetMenuStripEnableControl()
         {
-            // Only the first selected item decides which commands are enabled. A drive enables
-            // neither the folder commands nor the file commands.
+            // Only the first selected item decides which commands are enabled. A folder or a drive
+            // enables neither rename folder nor delete folder, which act on the tree's node.
             if (lstView.SelectedItems.Count > 0)
             {
                 string file = lstView.SelectedItems[0].SubItems[1].Text;
                 if (file == "文件夹")
                 {
-                    isSelectedDirectory = true;
+                    isSelectedDirectory = false;
                     isSelectedFile = false;
                 }
                 else if (file == "本地磁盘")
@@ -914,6 +926,10 @@ namespace TreeDirectory
                     dinfo.FullName = oldAddress;
                     GetDirectoryAndFile(dinfo);
                 }
+                else
+                {
+                    e.CancelEdit = true;
+                }
             }
             lstView.LabelEdit = false;
         }
@@ -1015,7 +1031,7 @@ namespace TreeDirectory
                     {
                         //修改文件夹
                         dir = treeDirectory.SelectedNode.Tag as DirectoryClass;
-                        if (!DirectoryControl.DirectoryHasExists(dir, label.ToString()))
+                        if (!DirectoryControl.DirectoryHasExists(treeDirectory.SelectedNode.Parent.Tag as DirectoryClass, label.ToString()))
                         {
                             if (DirectoryControl.ReNameDirectory(dir, label.ToString()))
                             {
@@ -1032,6 +1048,12 @@ namespace TreeDirectory
                                 //修改文件失败时，会出现红色的波浪线
                                 treeDirectory.SelectedNode.BeginEdit();
                             }
+                        }
+                        else
+                        {
+                            MessageBox.Show("已存在文件夹名称，请重新修改名称!", "修改文件夹错误", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                            e.CancelEdit = true;
+                            treeDirectory.SelectedNode.BeginEdit();
                         }
                     }
 

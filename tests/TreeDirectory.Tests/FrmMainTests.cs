@@ -144,6 +144,10 @@ namespace TreeDirectory.Tests
         [Fact]
         public void NewFolder_FromToolbarAndTreeMenu_IsCreatedUnderTheNode()
         {
+            // Off until a node with a folder is selected.
+            Assert.False(Menu("tlsmAddDirectory").Enabled);
+            Tree.SelectedNode = ComputerNode;
+            Assert.False(Menu("tlsmAddDirectory").Enabled);
             DocumentsNode.Expand();
             Tree.SelectedNode = DocumentsNode.Nodes[0];
             Menu("tlsmAddDirectory").PerformClick();
@@ -168,24 +172,35 @@ namespace TreeDirectory.Tests
         [Fact]
         public void RenameFolder_RenamesItOnDiskAndInTheTree()
         {
+            Tree.SelectedNode = DesktopNode;
+            Assert.False(Menu("tlsmRenameDirectory").Enabled);
             Tree.SelectedNode = DocumentsNode.Nodes[0];
             Menu("tlsmRenameDirectory").PerformClick();
-            EndNodeEdit("renamed");
-            Assert.True(Directory.Exists(Path.Combine(Documents, "renamed", "deep")));
+            // The name of a folder beside it is refused; the name of one inside it is not.
+            Directory.CreateDirectory(Path.Combine(Documents, "taken"));
+            Assert.Equal("已存在文件夹名称，请重新修改名称!", Answer(() => EndNodeEdit("taken")));
+            Assert.Equal("docsub", Tree.SelectedNode.Text);
+            EndNodeEdit("deep");
+            Assert.True(Directory.Exists(Path.Combine(Documents, "deep", "deep")));
             Assert.False(Directory.Exists(Path.Combine(Documents, "docsub")));
-            Assert.Equal(new[] { "renamed" }, Texts(DocumentsNode.Nodes));
+            Assert.Equal(new[] { "deep", "taken" }, Texts(DocumentsNode.Nodes).OrderBy(t => t));
         }
 
         [Fact]
-        public void DeleteFolder_RemovesItButRefusesMyDocuments()
+        public void DeleteFolder_RemovesTheTreesNodeButNotMyDocuments()
         {
+            // A folder picked in the list does not turn delete on for the tree's node.
+            Tree.SelectedNode = DocumentsNode.Nodes[0];
+            SelectItem("deep");
+            Assert.False(Menu("tlsmDeleteDirectory").Enabled);
+            Tree.SelectedNode = DocumentsNode;
+            Assert.False(Menu("tlsmDeleteDirectory").Enabled);
+
             Tree.SelectedNode = DocumentsNode.Nodes[0];
             Menu("tlsmDeleteDirectory").PerformClick();
             Assert.False(Directory.Exists(Path.Combine(Documents, "docsub")));
             Assert.Empty(DocumentsNode.Nodes);
-
-            Assert.Equal("对不起，这些是系统文件不能删除!", Answer(() => Menu("tlsmDeleteDirectory").PerformClick()));
-            Assert.True(Directory.Exists(Documents));
+            Assert.False(Menu("tlsmDeleteDirectory").Enabled);
         }
 
         [Fact]
@@ -233,6 +248,14 @@ namespace TreeDirectory.Tests
             Assert.NotNull(Item("b.txt"));
             Assert.Equal(Desktop, Address.Text);
             Assert.False(List.LabelEdit);
+
+            // A name that is taken leaves the file and its row as they were.
+            File.WriteAllText(Path.Combine(Desktop, "c.txt"), "c");
+            SelectItem("b.txt");
+            LabelEditEventArgs taken = new LabelEditEventArgs(Item("b.txt").Index, "c.txt");
+            Answer(() => Raise("lstView_AfterLabelEdit", List, taken));
+            Assert.True(taken.CancelEdit);
+            Assert.Equal("a", File.ReadAllText(Path.Combine(Desktop, "b.txt")));
         }
 
         [Fact]
@@ -289,12 +312,13 @@ namespace TreeDirectory.Tests
         }
 
         [Fact]
-        public void AddressBar_ListsAnAbsolutePathAndRefusesEmptyOrRelativeText()
+        public void AddressBar_ListsATrimmedAbsolutePathAndRefusesEmptyRelativeOrUnreadableOnes()
         {
             Tree.SelectedNode = DesktopNode;
-            Address.Text = Documents;
+            Address.Text = " " + Documents + " ";
             Assert.Null(Answer(() => Menu("toolStripButton2").PerformClick()));
             Assert.NotNull(Item("docsub"));
+            Assert.Equal(Documents, Address.Text);
 
             Address.Text = "";
             Assert.Equal("地址不能为空!", Answer(() => Menu("toolStripButton2").PerformClick()));
@@ -302,6 +326,14 @@ namespace TreeDirectory.Tests
             Address.Text = "abc";
             Assert.Equal("地址格式不正确!", Answer(() => Menu("toolStripButton2").PerformClick()));
             Assert.Equal(Documents, Address.Text);
+
+            // A folder that is missing or that cannot be read, not even by root here.
+            foreach (string folder in new[] { Path.Combine(Documents, "missing"), "/proc/1/map_files" })
+            {
+                Address.Text = folder;
+                Assert.Equal("对不起，不能访问此文件夹!", Answer(() => Menu("toolStripButton2").PerformClick()));
+                Assert.Empty(List.Items);
+            }
         }
     }
 }
