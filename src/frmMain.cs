@@ -790,12 +790,7 @@ namespace TreeDirectory
             if (lstView.SelectedItems.Count > 0)
             {
                 string file = lstView.SelectedItems[0].SubItems[1].Text;
-                if (file == "文件夹")
-                {
-                    isSelectedDirectory = false;
-                    isSelectedFile = false;
-                }
-                else if (file == "本地磁盘")
+                if (file == "文件夹" || file == "本地磁盘")
                 {
                     isSelectedDirectory = false;
                     isSelectedFile = false;
