@@ -226,17 +226,17 @@ namespace TreeDirectory
             foreach (DirectoryInfo dirInfo in directorys)
             {
                 string[] fs = File.GetAttributes(dirInfo.FullName).ToString().Split(',');
-                bool IsBool = false;
+                bool isHiddenOrReadOnly = false;
                 //如果是文件Hidden或ReadOnly则不插入
                 foreach (string f in fs)
                 {
                     if (f.Equals("hidden", StringComparison.InvariantCultureIgnoreCase) || f.Equals("readonly", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        IsBool = true;
+                        isHiddenOrReadOnly = true;
                         break;
                     }
                 }
-                if (!IsBool)
+                if (!isHiddenOrReadOnly)
                 {
                     DirectoryClass di = new DirectoryClass();
                     di.Name = dirInfo.Name;
@@ -443,17 +443,17 @@ namespace TreeDirectory
             foreach (DirectoryInfo dirInfo in directorys)
             {
                 string[] fs = File.GetAttributes(dirInfo.FullName).ToString().Split(',');
-                bool IsBool = false;
+                bool isHiddenOrReadOnly = false;
                 //如果是文件Hidden或ReadOnly则不插入
                 foreach (string f in fs)
                 {
                     if (f.Equals("hidden", StringComparison.InvariantCultureIgnoreCase) || f.Equals("readonly", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        IsBool = true;
+                        isHiddenOrReadOnly = true;
                         break;
                     }
                 }
-                if (!IsBool)
+                if (!isHiddenOrReadOnly)
                 {
                     DirectoryClass di = new DirectoryClass();
                     di.Name = dirInfo.Name;
@@ -482,18 +482,18 @@ namespace TreeDirectory
             foreach (FileInfo file in files)
             {
                 string[] fs = File.GetAttributes(file.FullName).ToString().Split(',');
-                bool IsBool = false;
+                bool isHiddenOrReadOnly = false;
                 //如果是文件Hidden或ReadOnly则不插入
                 foreach (string f in fs)
                 {
                     if (f.Equals("hidden", StringComparison.InvariantCultureIgnoreCase) || f.Equals("readonly", StringComparison.InvariantCultureIgnoreCase))
                     {
-                        IsBool = true;
+                        isHiddenOrReadOnly = true;
                         break;
                     }
                 }
 
-                if (!IsBool)
+                if (!isHiddenOrReadOnly)
                 {
                     FileClass fclass = new FileClass();
                     fclass.Name = file.Name;
