@@ -197,16 +197,16 @@ namespace TreeDirectory
                     dD.IsDirectory = true;
                     dD.IsFixDriver = true;
 
-                    TreeNode Med = new TreeNode();
+                    TreeNode driverNode = new TreeNode();
                     // For a volume labelled Data on D:\ the text is Data(D:\).
-                    Med.Text = string.Format("{0}({1})", drv.VolumeLabel, drv.Name);
-                    Med.Tag = dD;
+                    driverNode.Text = string.Format("{0}({1})", drv.VolumeLabel, drv.Name);
+                    driverNode.Tag = dD;
 
-                    Med.ImageIndex = sysIcons.SmallImageList.Images.IndexOfKey("MyDriver");
-                    Med.SelectedImageIndex = sysIcons.SmallImageList.Images.IndexOfKey("MyDriver");
-                    GetDirectory(dD, Med);
+                    driverNode.ImageIndex = sysIcons.SmallImageList.Images.IndexOfKey("MyDriver");
+                    driverNode.SelectedImageIndex = sysIcons.SmallImageList.Images.IndexOfKey("MyDriver");
+                    GetDirectory(dD, driverNode);
 
-                    myComputer.Nodes.Add(Med);
+                    myComputer.Nodes.Add(driverNode);
                 }
             }
         }
