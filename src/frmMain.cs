@@ -693,11 +693,11 @@ namespace TreeDirectory
             }
             else
             {
-                string DirectoryName = lstView.SelectedItems[0].SubItems[1].Text;
+                string typeName = lstView.SelectedItems[0].SubItems[1].Text;
                 // Folders and drives open in place in the list, and the tree selection stays where
                 // it was. Files go to Process.Start, which opens them with the program the shell
                 // associates.
-                if ((DirectoryName == "文件夹") || (DirectoryName == "本地磁盘"))
+                if ((typeName == "文件夹") || (typeName == "本地磁盘"))
                 {
                     DirectoryClass info = lstView.SelectedItems[0].Tag as DirectoryClass;
                     lstView.Items.Clear();
@@ -789,8 +789,8 @@ namespace TreeDirectory
             // enables neither rename folder nor delete folder, which act on the tree's node.
             if (lstView.SelectedItems.Count > 0)
             {
-                string file = lstView.SelectedItems[0].SubItems[1].Text;
-                if (file == "文件夹" || file == "本地磁盘")
+                string typeName = lstView.SelectedItems[0].SubItems[1].Text;
+                if (typeName == "文件夹" || typeName == "本地磁盘")
                 {
                     isSelectedDirectory = false;
                     isSelectedFile = false;
