@@ -1072,14 +1072,13 @@ namespace TreeDirectory
             {
                 // A right click does not move the tree selection by itself, so the clicked node is
                 // selected further down. The menu handlers all act on SelectedNode.
-                object selectNode = treeDirectory.GetNodeAt(e.X, e.Y);
-                if (selectNode == null)
+                TreeNode teeNode = treeDirectory.GetNodeAt(e.X, e.Y);
+                if (teeNode == null)
                 {
                     treeDirectory.ContextMenuStrip = null;
                 }
                 else
                 {
-                    TreeNode teeNode = selectNode as TreeNode;
                     if (teeNode.Text == "我的电脑")
                     {
                         treeDirectory.ContextMenuStrip = null;
