@@ -965,7 +965,7 @@ namespace TreeDirectory
         {
             // Label is null when the edit is cancelled or the text is left unchanged. Falling back
             // to the node text lets a new folder be created under its suggested name.
-            object label = e.Label;
+            string label = e.Label;
             if (label == null)
             {
                 label = e.Node.Text;
@@ -973,7 +973,7 @@ namespace TreeDirectory
 
 
             //验证文件夹名称是否规范
-            if (DirectoryControl.ValidateDirectoryName(label.ToString()))
+            if (DirectoryControl.ValidateDirectoryName(label))
             {
                 DirectoryClass dir;
                 //添加文件夹
@@ -982,9 +982,9 @@ namespace TreeDirectory
                     // The node being edited is the new child, so its parent holds the target
                     // folder.
                     dir = treeDirectory.SelectedNode.Parent.Tag as DirectoryClass;
-                    if (!DirectoryControl.DirectoryHasExists(dir, label.ToString()))
+                    if (!DirectoryControl.DirectoryHasExists(dir, label))
                     {
-                        if (DirectoryControl.AddDirectory(dir, label.ToString()))
+                        if (DirectoryControl.AddDirectory(dir, label))
                         {
                             e.Node.EndEdit(true);
                             treeDirectory.LabelEdit = false;
@@ -1026,9 +1026,9 @@ namespace TreeDirectory
                     {
                         //修改文件夹
                         dir = treeDirectory.SelectedNode.Tag as DirectoryClass;
-                        if (!DirectoryControl.DirectoryHasExists(treeDirectory.SelectedNode.Parent.Tag as DirectoryClass, label.ToString()))
+                        if (!DirectoryControl.DirectoryHasExists(treeDirectory.SelectedNode.Parent.Tag as DirectoryClass, label))
                         {
-                            if (DirectoryControl.ReNameDirectory(dir, label.ToString()))
+                            if (DirectoryControl.ReNameDirectory(dir, label))
                             {
                                 isModeDirectory = false;
                                 e.Node.EndEdit(true);
